@@ -1,0 +1,32 @@
+namespace AxIS380OCX {
+    
+    
+    /// <summary>
+    /// Event multicaster class for Event
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AxIS380EventMulticaster : IS380OCX.__IS380 {
+        
+        private AxIS380 parent;
+        
+        /// <summary>
+        /// Created with its host wrapper; every event the control fires is relayed through this
+        /// parent, so it must be set before the control's events are connected.
+        /// </summary>
+        public AxIS380EventMulticaster(AxIS380 parent) {
+            this.parent = parent;
+        }
+        
+        public virtual void EncodeWaiting() {
+            // The control passes no event data, so an empty EventArgs is sent with the wrapper as
+            // sender.
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnEncodeWaiting(parent, e);
+        }
+        
+        public virtual void CardDataChanged() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnCardDataChanged(parent, e);
+        }
+    }
+}
