@@ -1,6 +1,30 @@
 namespace AxIS380OCX {
     
     
+    public class AxIS380 : System.Windows.Forms.AxHost {
+        
+        private ConnectionPointCookie cookie;
+        
+        public AxIS380() : base(typeof(IS380OCX.IS380Class).GUID.ToString()) {
+        }
+        
+        public event System.EventHandler EncodeWaiting;
+        
+        public event System.EventHandler CardDataChanged;
+        
+        protected override void CreateSink() {
+            cookie = new ConnectionPointCookie(GetOcx(), new AxIS380EventMulticaster(this), typeof(IS380OCX.__IS380));
+        }
+        
+        internal void RaiseOnEncodeWaiting(object sender, System.EventArgs e) {
+            EncodeWaiting?.Invoke(sender, e);
+        }
+        
+        internal void RaiseOnCardDataChanged(object sender, System.EventArgs e) {
+            CardDataChanged?.Invoke(sender, e);
+        }
+    }
+    
     /// <summary>
     /// Event multicaster class for Event
     /// </summary>
